@@ -1,0 +1,8 @@
+internal static class Program
+{
+  [global::System.STAThread]
+  private static void Main()
+  {
+    _SmallBasicProgram._Main();
+  }
+}

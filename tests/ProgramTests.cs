@@ -1,0 +1,81 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+using Xunit.Abstractions;
+using Xunit.Sdk;
+
+namespace NutZuzi.Tests
+{
+  // The program keeps its state in static fields, so it runs once, as its Main starts it, for all
+  // the tests; the start test closes its window and so runs last.
+  public sealed class RunningProgram
+  {
+    public readonly Thread Thread = new Thread(_SmallBasicProgram._Main);
+    public readonly StringWriter Output = new StringWriter();
+    public readonly Form Window;
+
+    public RunningProgram()
+    {
+      Console.SetOut(Output);
+      Thread.SetApartmentState(ApartmentState.STA);
+      Thread.Start();
+      Assert.True(SpinWait.SpinUntil(() => Application.OpenForms.Count > 0 && Application.OpenForms[0].Visible, 30000));
+      Window = Application.OpenForms[0];
+    }
+
+    public List<Button> Buttons
+    {
+      get
+      {
+        return Window.Controls.OfType<Button>().ToList();
+      }
+    }
+
+    // Clicks the button at that index and gives back the lines that the click wrote.
+    public string[] Click(int index)
+    {
+      Output.GetStringBuilder().Clear();
+      Window.Invoke((Action)Buttons[index].PerformClick);
+      return Output.ToString().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+    }
+  }
+
+  public sealed class StartTestLast : ITestCaseOrderer
+  {
+    public IEnumerable<T> OrderTestCases<T>(IEnumerable<T> testCases) where T : ITestCase
+    {
+      return testCases.OrderBy(testCase => testCase.TestMethod.Method.Name == "StartOpensTheWindowAndClosingItEndsTheRun");
+    }
+  }
+
+  [TestCaseOrderer("NutZuzi.Tests.StartTestLast", "NutZuzi.Tests")]
+  public sealed class ProgramTests : IClassFixture<RunningProgram>
+  {
+    private readonly RunningProgram program;
+
+    public ProgramTests(RunningProgram program)
+    {
+      this.program = program;
+    }
+
+    [Fact]
+    public void StartOpensTheWindowAndClosingItEndsTheRun()
+    {
+      Form window = program.Window;
+      Assert.Equal(new Size(360, 480), window.ClientSize);
+      Assert.Equal(Color.Blue.ToArgb(), window.BackColor.ToArgb());
+      Assert.Contains(window.Controls.OfType<Label>(), label => label.Text.Trim() == "Inna Wersja NutZuzi");
+      List<Button> buttons = program.Buttons;
+      Assert.Equal(new[] { "DO", "RE", "MI", "FA", "SO", "LA", "SI", "DO", "MUZA" }, buttons.Select(button => button.Text.Trim()));
+      Assert.Equal(new[] { 60, 100, 140, 180, 220, 260, 300, 340, 400 }, buttons.Select(button => button.Top));
+      Assert.All(buttons, button => Assert.Equal(new Rectangle(100, button.Top, 100, 30), button.Bounds));
+      window.Invoke((Action)window.Close);
+      Assert.True(program.Thread.Join(30000));
+    }
+  }
+}
