@@ -64,6 +64,33 @@ namespace NutZuzi.Tests
     }
 
     [Fact]
+    public void EachNoteButtonPlaysItsNote()
+    {
+      string[] notes =
+      {
+        "D5 587.33 Hz 250 ms", "E5 659.26 Hz 286 ms", "F5 698.46 Hz 333 ms", "G5 783.99 Hz 400 ms",
+        "A5 880.00 Hz 250 ms", "C5 523.25 Hz 250 ms", "F5 698.46 Hz 250 ms", "D5 587.33 Hz 500 ms"
+      };
+      for (int index = 0; index < notes.Length; index++)
+      {
+        Assert.Equal(new[] { notes[index] }, program.Click(index));
+      }
+    }
+
+    [Fact]
+    public void MuzaPlaysTheTune()
+    {
+      string[] tune =
+      {
+        "C5 523.25 Hz 250 ms", "C5 523.25 Hz 250 ms", "G5 783.99 Hz 250 ms", "G5 783.99 Hz 250 ms",
+        "A5 880.00 Hz 250 ms", "G5 783.99 Hz 500 ms", "F5 698.46 Hz 250 ms", "F5 698.46 Hz 250 ms",
+        "E5 659.26 Hz 250 ms", "E5 659.26 Hz 250 ms", "D5 587.33 Hz 250 ms", "D5 587.33 Hz 250 ms",
+        "C5 523.25 Hz 500 ms"
+      };
+      Assert.Equal(tune, program.Click(8));
+    }
+
+    [Fact]
     public void StartOpensTheWindowAndClosingItEndsTheRun()
     {
       Form window = program.Window;
