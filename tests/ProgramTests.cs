@@ -49,7 +49,7 @@ namespace NutZuzi.Tests
   {
     public IEnumerable<T> OrderTestCases<T>(IEnumerable<T> testCases) where T : ITestCase
     {
-      return testCases.OrderBy(testCase => testCase.TestMethod.Method.Name == "StartOpensTheWindowAndClosingItEndsTheRun");
+      return testCases.OrderBy(testCase => testCase.TestMethod.Method.Name == nameof(ProgramTests.StartOpensTheWindowAndClosingItEndsTheRun));
     }
   }
 
