@@ -100,7 +100,7 @@ internal sealed class _SmallBasicProgram
       // The digit after each note differs from button to button, so the single notes do not all
       // last the same time. DO lasts as long as an eighth at 8, while the last DO at D4 sounds
       // twice as long.
-      global::Microsoft.SmallBasic.Library.Sound.PlayMusic((global::Microsoft.SmallBasic.Library.Primitive)"O5 F8");
+      global::Microsoft.SmallBasic.Library.Sound.PlayMusic((global::Microsoft.SmallBasic.Library.Primitive)"O5 B8");
     }
     
     if (global::Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean((global::Microsoft.SmallBasic.Library.Primitive)(global::Microsoft.SmallBasic.Library.Controls.LastClickedButton == _SmallBasicProgram.dol)))

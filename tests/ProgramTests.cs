@@ -69,7 +69,7 @@ namespace NutZuzi.Tests
       string[] notes =
       {
         "D5 587.33 Hz 250 ms", "E5 659.26 Hz 286 ms", "F5 698.46 Hz 333 ms", "G5 783.99 Hz 400 ms",
-        "A5 880.00 Hz 250 ms", "C5 523.25 Hz 250 ms", "F5 698.46 Hz 250 ms", "D5 587.33 Hz 500 ms"
+        "A5 880.00 Hz 250 ms", "C5 523.25 Hz 250 ms", "B5 987.77 Hz 250 ms", "D5 587.33 Hz 500 ms"
       };
       for (int index = 0; index < notes.Length; index++)
       {
