@@ -114,7 +114,7 @@ internal sealed class _SmallBasicProgram
       // sets the octave, a letter is a note and the digit after it is its length, where a larger
       // number means a shorter note: C4 lasts twice as long as C8. The tune ends on C4 and its
       // middle phrase ends on G4, giving both a longer closing note.
-      global::Microsoft.SmallBasic.Library.Sound.PlayMusic((global::Microsoft.SmallBasic.Library.Primitive)"O5 C8 C8 G8 G8 A8 G4 F8 F8 E8 E8 D8 D8 C4");
+      global::Microsoft.SmallBasic.Library.Sound.PlayMusic((global::Microsoft.SmallBasic.Library.Primitive)"O5 C8 C8 G8 G8 A8 A8 G4 F8 F8 E8 E8 D8 D8 C4");
     }
   }
 }

@@ -83,9 +83,9 @@ namespace NutZuzi.Tests
       string[] tune =
       {
         "C5 523.25 Hz 250 ms", "C5 523.25 Hz 250 ms", "G5 783.99 Hz 250 ms", "G5 783.99 Hz 250 ms",
-        "A5 880.00 Hz 250 ms", "G5 783.99 Hz 500 ms", "F5 698.46 Hz 250 ms", "F5 698.46 Hz 250 ms",
-        "E5 659.26 Hz 250 ms", "E5 659.26 Hz 250 ms", "D5 587.33 Hz 250 ms", "D5 587.33 Hz 250 ms",
-        "C5 523.25 Hz 500 ms"
+        "A5 880.00 Hz 250 ms", "A5 880.00 Hz 250 ms", "G5 783.99 Hz 500 ms", "F5 698.46 Hz 250 ms",
+        "F5 698.46 Hz 250 ms", "E5 659.26 Hz 250 ms", "E5 659.26 Hz 250 ms", "D5 587.33 Hz 250 ms",
+        "D5 587.33 Hz 250 ms", "C5 523.25 Hz 500 ms"
       };
       Assert.Equal(tune, program.Click(8));
     }
